@@ -16,7 +16,7 @@ namespace IxriLia
         public static void Main()
         {
             Start(Environment.GetEnvironmentVariable("MODULE_SERVER_URL"));
-            Thread.Sleep(-1);
+            Thread.Sleep(Timeout.Infinite);
         }
 
         public static void Start(string prefix)
